@@ -1,0 +1,77 @@
+using PowerfulGauge.UI;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace PowerfulGauge.Scripts;
+
+public class PowerfulGauge : MonoBehaviour
+{
+	public GaugeView _gaugeView;
+	public Slider _gaugeSlider;
+	public Slider _trailSlider;
+
+	private float _cur;
+
+	private void Awake()
+	{
+		DamagePreviewManager.PreviewValueStateChanged += delegate(bool prev)
+		{
+			// Heal bars show only while previewing with the flag false; the trail slider and
+			// damage gauge take the opposite state.
+			bool num = prev && !DamagePreviewManager.IsPossibleDamageNegative;
+			// Exactly one of the first two children stays active: index 1 when armour changes,
+			// index 0 otherwise.
+			_gaugeView.transform.GetChild(0).gameObject.SetActive(!DamagePreviewManager.ArmorChanges);
+			_gaugeView.transform.GetChild(1).gameObject.SetActive(DamagePreviewManager.ArmorChanges);
+			_gaugeView.healGauge._gaugeSlider.gameObject.SetActive(num);
+			_gaugeView.healTrailGauge._gaugeSlider.gameObject.SetActive(num);
+			_trailSlider.gameObject.SetActive(!num);
+			_gaugeView.damageGauge.gameObject.SetActive(!num);
+		};
+		string name = gameObject.name;
+		PlayerPredictAndCast _playerPredictAndCast;
+		if (!(name == "HealthBar") || !DamagePreviewManager.IsPossibleDamageNegative ||
+		    !_gaugeView.TryGetComponent<PlayerPredictAndCast>(out _playerPredictAndCast))
+		{
+			return;
+		}
+
+		_playerPredictAndCast.healGauge._gaugeSlider = _gaugeView.healGauge._gaugeSlider;
+	}
+
+	public void PreviewDamage()
+	{
+		string name = gameObject.name;
+		PlayerPredictAndCast _playerPredictAndCast;
+		if (name == "HealthBar" && DamagePreviewManager.IsPossibleDamageNegative &&
+		    _gaugeView.TryGetComponent<PlayerPredictAndCast>(out _playerPredictAndCast))
+		{
+			// Takes the slider back from the player's heal gauge and clears it there, undoing the
+			// hand-over in Awake.
+			_gaugeView.healGauge._gaugeSlider = _playerPredictAndCast.healGauge._gaugeSlider;
+			_playerPredictAndCast.healGauge._gaugeSlider = null;
+		}
+
+		// Reset to zero first so each preview animates from empty.
+		_gaugeSlider.value = 0f;
+
+		_gaugeView.healTrailGauge._gaugeSlider.value = 0f;
+		_gaugeView.Healed();
+		if (string.Equals(_gaugeView.gameObject.name, "BossHpBarPanel"))
+		{
+			_gaugeView.Healed();
+		}
+
+		_gaugeView.healGauge.HealWithAnimation(DamagePreviewManager.PreviewingHPDamage);
+		_gaugeView.healTrailGauge.HealWithAnimation(DamagePreviewManager.PreviewingHPDamage);
+	}
+
+	private void OnDestroy()
+	{
+		if (_gaugeView != null)
+		{
+			_gaugeView.healGauge.KillAnimation();
+			_gaugeView.healTrailGauge.KillAnimation();
+		}
+	}
+}
