@@ -8,8 +8,14 @@ using Il2CppInterop.Runtime.Runtime;
 
 namespace PowerfulGauge.Scripts;
 
-public class GaugeView : Il2CppSystem.Object
+public class GaugeView : UnityEngine.MonoBehaviour
 {
+	public Heal healGauge;
+
+	public Heal healTrailGauge;
+
+	public UnityEngine.UI.Slider damageGauge;
+
 	public unsafe ISlider _trailSlider
 	{
 		get
@@ -81,6 +87,35 @@ public class GaugeView : Il2CppSystem.Object
 		// Rethrows a native exception as a managed one so construction failures are not silently
 		// lost.
 		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+	}
+
+	public unsafe void Decrease(float value)
+	{
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr zero = IntPtr.Zero;
+		// The native method takes the float by its address in the argument slot.
+		void** ptr = stackalloc void*[1];
+		*ptr = &value;
+		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_Decrease_Public_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
+		Il2CppException.RaiseExceptionIfNecessary(zero);
+	}
+
+	public unsafe void DecreaseWithAnimation(float value)
+	{
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr zero = IntPtr.Zero;
+		void** ptr = stackalloc void*[1];
+		*ptr = &value;
+		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_DecreaseWithAnimation_Public_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
+		Il2CppException.RaiseExceptionIfNecessary(zero);
+	}
+
+	/// <summary>
+	/// The gauge was healed, so its running decrease animation stops.
+	/// </summary>
+	public void Healed()
+	{
+		KillAnimation();
 	}
 
 	[CallerCount(0)]

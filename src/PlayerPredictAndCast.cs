@@ -1,0 +1,9 @@
+using PowerfulGauge.Scripts;
+using UnityEngine;
+
+namespace PowerfulGauge.UI;
+
+public class PlayerPredictAndCast : MonoBehaviour
+{
+	public Heal healGauge;
+}
