@@ -53,7 +53,7 @@ public class PowerfulGauge : MonoBehaviour
 		}
 
 		// Reset to zero first so each preview animates from empty.
-		_gaugeSlider.value = 0f;
+		_gaugeView.healGauge._gaugeSlider.value = 0f;
 
 		_gaugeView.healTrailGauge._gaugeSlider.value = 0f;
 		_gaugeView.Healed();
