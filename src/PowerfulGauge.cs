@@ -12,9 +12,11 @@ public class PowerfulGauge : MonoBehaviour
 
 	private float _cur;
 
+	private System.Action<bool> _previewValueStateChanged;
+
 	private void Awake()
 	{
-		DamagePreviewManager.PreviewValueStateChanged += delegate(bool prev)
+		DamagePreviewManager.PreviewValueStateChanged += _previewValueStateChanged = delegate(bool prev)
 		{
 			// Heal bars show only while previewing with the flag false; the trail slider and
 			// damage gauge take the opposite state.
@@ -46,9 +48,9 @@ public class PowerfulGauge : MonoBehaviour
 		if (name == "HealthBar" && DamagePreviewManager.IsPossibleDamageNegative &&
 		    _gaugeView.TryGetComponent<PlayerPredictAndCast>(out _playerPredictAndCast))
 		{
-			// Takes the slider back from the player's heal gauge and clears it there, undoing the
-			// hand-over in Awake.
-			_gaugeView.healGauge._gaugeSlider = _playerPredictAndCast.healGauge._gaugeSlider;
+			// Takes the slider back from the player's heal gauge, while it still holds it, and clears
+			// it there, undoing the hand-over in Awake.
+			_gaugeView.healGauge._gaugeSlider = _playerPredictAndCast.healGauge._gaugeSlider ?? _gaugeView.healGauge._gaugeSlider;
 			_playerPredictAndCast.healGauge._gaugeSlider = null;
 		}
 
@@ -68,6 +70,7 @@ public class PowerfulGauge : MonoBehaviour
 
 	private void OnDestroy()
 	{
+		DamagePreviewManager.PreviewValueStateChanged -= _previewValueStateChanged;
 		if (_gaugeView != null)
 		{
 			_gaugeView.healGauge.KillAnimation();

@@ -83,6 +83,8 @@ public unsafe class PowerfulGaugeTests
 
 		Assert.Same(healSlider, view.healGauge._gaugeSlider);
 		Assert.Null(player.healGauge._gaugeSlider);
+		gauge.PreviewDamage();
+		Assert.Same(healSlider, view.healGauge._gaugeSlider);
 
 		Build("EnemyBar");
 		Assert.Null(player.healGauge._gaugeSlider);
@@ -127,10 +129,14 @@ public unsafe class PowerfulGaugeTests
 		DOTween.ManualUpdate(0.1f, 0.1f);
 		float heal = view.healGauge._gaugeSlider.value, healTrail = view.healTrailGauge._gaugeSlider.value;
 
+		bool[] shown = Shown();
+
 		UnityEngine.Object.Destroy(bar);
 		DOTween.ManualUpdate(10f, 10f);
+		DamagePreviewManager.SetPreviewValueState(!shown[2]);
 
 		Assert.Equal((heal, healTrail), (view.healGauge._gaugeSlider.value, view.healTrailGauge._gaugeSlider.value));
+		Assert.Equal(shown, Shown());
 	}
 
 	[Fact]
