@@ -20,38 +20,36 @@ public class PowerfulGauge : MonoBehaviour
 		{
 			// Heal bars show only while previewing with the flag false; the trail slider and
 			// damage gauge take the opposite state.
-			bool num = prev && !DamagePreviewManager.IsPossibleDamageNegative;
+			bool showHeal = prev && !DamagePreviewManager.IsPossibleDamageNegative;
 			// Exactly one of the first two children stays active: index 1 when armour changes,
 			// index 0 otherwise.
 			_gaugeView.transform.GetChild(0).gameObject.SetActive(!DamagePreviewManager.ArmorChanges);
 			_gaugeView.transform.GetChild(1).gameObject.SetActive(DamagePreviewManager.ArmorChanges);
-			_gaugeView.healGauge._gaugeSlider.gameObject.SetActive(num);
-			_gaugeView.healTrailGauge._gaugeSlider.gameObject.SetActive(num);
-			_trailSlider.gameObject.SetActive(!num);
-			_gaugeView.damageGauge.gameObject.SetActive(!num);
+			_gaugeView.healGauge._gaugeSlider.gameObject.SetActive(showHeal);
+			_gaugeView.healTrailGauge._gaugeSlider.gameObject.SetActive(showHeal);
+			_trailSlider.gameObject.SetActive(!showHeal);
+			_gaugeView.damageGauge.gameObject.SetActive(!showHeal);
 		};
-		string name = gameObject.name;
-		PlayerPredictAndCast _playerPredictAndCast;
-		if (!(name == "HealthBar") || !DamagePreviewManager.IsPossibleDamageNegative ||
-		    !_gaugeView.TryGetComponent<PlayerPredictAndCast>(out _playerPredictAndCast))
+		PlayerPredictAndCast playerPredictAndCast;
+		if (gameObject.name != "HealthBar" || !DamagePreviewManager.IsPossibleDamageNegative ||
+		    !_gaugeView.TryGetComponent<PlayerPredictAndCast>(out playerPredictAndCast))
 		{
 			return;
 		}
 
-		_playerPredictAndCast.healGauge._gaugeSlider = _gaugeView.healGauge._gaugeSlider;
+		playerPredictAndCast.healGauge._gaugeSlider = _gaugeView.healGauge._gaugeSlider;
 	}
 
 	public void PreviewDamage()
 	{
-		string name = gameObject.name;
-		PlayerPredictAndCast _playerPredictAndCast;
-		if (name == "HealthBar" && DamagePreviewManager.IsPossibleDamageNegative &&
-		    _gaugeView.TryGetComponent<PlayerPredictAndCast>(out _playerPredictAndCast))
+		PlayerPredictAndCast playerPredictAndCast;
+		if (gameObject.name == "HealthBar" && DamagePreviewManager.IsPossibleDamageNegative &&
+		    _gaugeView.TryGetComponent<PlayerPredictAndCast>(out playerPredictAndCast))
 		{
 			// Takes the slider back from the player's heal gauge, while it still holds it, and clears
 			// it there, undoing the hand-over in Awake.
-			_gaugeView.healGauge._gaugeSlider = _playerPredictAndCast.healGauge._gaugeSlider ?? _gaugeView.healGauge._gaugeSlider;
-			_playerPredictAndCast.healGauge._gaugeSlider = null;
+			_gaugeView.healGauge._gaugeSlider = playerPredictAndCast.healGauge._gaugeSlider ?? _gaugeView.healGauge._gaugeSlider;
+			playerPredictAndCast.healGauge._gaugeSlider = null;
 		}
 
 		// Reset to zero first so each preview animates from empty.
