@@ -75,39 +75,39 @@ public class GaugeView : UnityEngine.MonoBehaviour
 	{
 		// Receives any managed exception thrown by the native constructor; it stays zero on
 		// success.
-		IntPtr intPtr = default(IntPtr);
+		IntPtr exc = default(IntPtr);
 		// Argument slots are passed in declaration order, trailSlider first, gaugeSlider second,
 		// to match the native constructor's signature.
-		void** ptr = stackalloc void*[2];
-		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(trailSlider);
-		ptr[1] = (void*)IL2CPP.Il2CppObjectBaseToPtr(gaugeSlider);
+		void** args = stackalloc void*[2];
+		*args = (void*)IL2CPP.Il2CppObjectBaseToPtr(trailSlider);
+		args[1] = (void*)IL2CPP.Il2CppObjectBaseToPtr(gaugeSlider);
 		// The object is allocated natively before this body runs, so the invoke only runs the
 		// constructor body on that existing instance.
-		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr__ctor_Public_Void_Slider_Slider_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref intPtr);
+		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr__ctor_Public_Void_Slider_Slider_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, ref exc);
 		// Rethrows a native exception as a managed one so construction failures are not silently
 		// lost.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	public unsafe void Decrease(float value)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = default(IntPtr);
 		// The native method takes the float by its address in the argument slot.
-		void** ptr = stackalloc void*[1];
-		*ptr = &value;
-		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_Decrease_Public_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		void** args = stackalloc void*[1];
+		*args = &value;
+		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_Decrease_Public_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	public unsafe void DecreaseWithAnimation(float value)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr zero = IntPtr.Zero;
-		void** ptr = stackalloc void*[1];
-		*ptr = &value;
-		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_DecreaseWithAnimation_Public_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IntPtr exc = default(IntPtr);
+		void** args = stackalloc void*[1];
+		*args = &value;
+		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_DecreaseWithAnimation_Public_Void_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	/// <summary>
@@ -124,11 +124,10 @@ public class GaugeView : UnityEngine.MonoBehaviour
 	{
 		// Fails early with a managed exception if this wrapper's native pointer is null.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr zero = IntPtr.Zero;
+		IntPtr exc = default(IntPtr);
 		// A null argument array is passed because the native method takes no parameters.
-		void** parms = null;
-		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_KillAnimation_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), parms, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_KillAnimation_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
@@ -136,10 +135,9 @@ public class GaugeView : UnityEngine.MonoBehaviour
 	public unsafe void OnDestroy()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr zero = IntPtr.Zero;
-		void** parms = null;
-		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_OnDestroy_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), parms, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr_OnDestroy_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
@@ -147,13 +145,12 @@ public class GaugeView : UnityEngine.MonoBehaviour
 	public unsafe float _DecreaseWithAnimation_b__5_0()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr zero = IntPtr.Zero;
-		void** parms = null;
-		IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr__DecreaseWithAnimation_b__5_0_Private_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), parms, ref zero);
-		Il2CppException.RaiseExceptionIfNecessary(zero);
+		IntPtr exc = default(IntPtr);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(GaugeView.NativeMethodInfoPtr__DecreaseWithAnimation_b__5_0_Private_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native call returns the float boxed, so it is unboxed and read as a single-precision
 		// value.
-		return *(float*)(void*)IL2CPP.il2cpp_object_unbox(ptr);
+		return *(float*)(void*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	public GaugeView(IntPtr pointer) : base(pointer) { }
