@@ -79,11 +79,11 @@ namespace PowerfulGauge.Scripts
             }
             set
             {
-                var objPointer1 = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                var objPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // The write barrier lets the native garbage collector see the new reference, which
                 // a plain pointer store would not. The value uses the conversion without a
                 // not-null check, so null can be assigned.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(objPointer1, (IntPtr)((byte*)objPointer1 + (int)IL2CPP.il2cpp_field_get_offset(Blinker.NativeFieldInfoPtr__image)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(objPointer, objPointer + (int)IL2CPP.il2cpp_field_get_offset(Blinker.NativeFieldInfoPtr__image), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 

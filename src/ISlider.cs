@@ -21,10 +21,9 @@ public class ISlider : Il2CppObjectBase
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			nint exc = default(nint);
-			nint* args = null;
 			// The method is resolved per instance through the object's virtual table, so an
 			// implementing type's override is the one invoked.
-			nint result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_NormalizedValue_Public_Abstract_Virtual_New_get_Single_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+			nint result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_NormalizedValue_Public_Abstract_Virtual_New_get_Single_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			// A native exception is rethrown here, before the result is unboxed, so a failed call
 			// never reads a null box.
 			Il2CppException.RaiseExceptionIfNecessary(exc);

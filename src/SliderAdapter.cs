@@ -63,14 +63,13 @@ public class SliderAdapter : Il2CppSystem.Object
 			// Throws when no native object is attached, before the invoke runs.
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			nint exc = default(nint);
-			void** intPtr = null;
 			// The native call returns the float boxed as an object pointer, so it must be unboxed
 			// to read the value.
-			nint value = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_NormalizedValue_Public_Virtual_Final_New_get_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), intPtr, ref exc);
+			nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_NormalizedValue_Public_Virtual_Final_New_get_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// Reads four bytes from the unboxed payload; the native getter's return type must stay
 			// a single-precision float.
-			return *(float*)(void*)IL2CPP.il2cpp_object_unbox(value);
+			return *(float*)(void*)IL2CPP.il2cpp_object_unbox(result);
 		}
 	}
 
